@@ -175,7 +175,7 @@ public class Gamemanagermain: MonoBehaviour {
 			AudioListener.volume = 1;
 	}
 	public void onquit(){
-		quitpanel.SetActive (false);
+		quitpanel.SetActive (true);
 		Time.timeScale = 0;
 	}
 	public void onyes(){

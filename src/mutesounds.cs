@@ -30,7 +30,7 @@ public class mutesounds : MonoBehaviour
             enableButton.SetActive(true);
         }
 
-        muted = false;
+        muted = PlayerPrefs.GetString("Sound") == "muted";
 
     }
     /// <summary>
