@@ -122,7 +122,7 @@ public static class Game
 	}
 
 	/// <summary>Runs one frame, then builds the scene that the scripts asked for, if any.</summary>
-	public static void Frame ()
+	static void Frame ()
 	{
 		Host.Frame (FrameLength);
 		var scene = Host.TakeLoad ();
@@ -130,7 +130,7 @@ public static class Game
 			Load (scene == "LevelsMenu" ? 2 : int.Parse (scene));
 	}
 
-	public static void Wait (float seconds)
+	static void Wait (float seconds)
 	{
 		for (float t = 0; t < seconds; t += FrameLength)
 			Frame ();
@@ -182,7 +182,7 @@ public static class Game
 	static IEnumerable<GameObject> Active () => GameObject.All.Where (g => g.activeInHierarchy);
 
 	/// <summary>The scene and its active objects, with the text of those that show one.</summary>
-	public static void Print ()
+	static void Print ()
 	{
 		Console.WriteLine ("scene " + Application.loadedLevel + ": " + string.Join (", ",
 			Active ().Select (g => g.GetComponent<Text> () is Text text ? g.name + " \"" + text.text + "\"" : g.name)));
