@@ -114,8 +114,10 @@ public static class Game
 	{
 		if (type == typeof (GameObject))
 			return Named (name);
-		if (typeof (Component).IsAssignableFrom (type))
-			return Named (name).GetComponent (type) ?? Named (name).AddComponent (type);
+		if (typeof (Component).IsAssignableFrom (type)) {
+			var owner = Named (name);
+			return owner.GetComponent (type) ?? owner.AddComponent (type);
+		}
 		var made = (UnityEngine.Object)Activator.CreateInstance (type);
 		made.name = name;
 		return made;
@@ -130,10 +132,13 @@ public static class Game
 			Load (scene == "LevelsMenu" ? 2 : int.Parse (scene));
 	}
 
-	static void Wait (float seconds)
+	/// <summary>Runs frames for that long, with what happens in each after it.</summary>
+	static void Wait (float seconds, Action eachFrame = null)
 	{
-		for (float t = 0; t < seconds; t += FrameLength)
+		for (float t = 0; t < seconds; t += FrameLength) {
 			Frame ();
+			eachFrame?.Invoke ();
+		}
 	}
 
 	/// <summary>
@@ -156,10 +161,7 @@ public static class Game
 		else if (words [0] == "hit")
 			Target (words [1]).SendMessage ("OnCollisionEnter", new Collision { gameObject = Other (words [2]).gameObject });
 		else if (words [0] == "stay") {
-			for (float t = 0; t < float.Parse (words [3], CultureInfo.InvariantCulture); t += FrameLength) {
-				Frame ();
-				Target (words [1]).SendMessage ("OnTriggerStay", Other (words [2]));
-			}
+			Wait (float.Parse (words [3], CultureInfo.InvariantCulture), () => Target (words [1]).SendMessage ("OnTriggerStay", Other (words [2])));
 			return;
 		} else
 			foreach (var script in Active ().SelectMany (g => g.GetComponents<MonoBehaviour> ()).ToList ()) {
