@@ -141,10 +141,12 @@ public class Gamemanagermain: MonoBehaviour {
 		levelfailpanel.SetActive (false);
 		Application.LoadLevel(3);
 		Time.timeScale = 1f;
+			AudioListener.volume = 1;
 	}
 	public void onRestartpausepanel(){
 		levelfailpanel.SetActive (false);
 		Time.timeScale = 1f;
+			AudioListener.volume = 1;
 	}
 	public void onmainmenu(){
 		AdsManager.Instance.ShowInterstitail ();
@@ -152,6 +154,7 @@ public class Gamemanagermain: MonoBehaviour {
 	   // the next scene.
 	   Application.LoadLevel (1); 
 		Time.timeScale = 1f;
+			AudioListener.volume = 1;
 	}
 	public void onnextlevel(){
 		Application.LoadLevel (2);
@@ -183,7 +186,7 @@ public class Gamemanagermain: MonoBehaviour {
 	}
 	public void onno(){
 			Time.timeScale = 1f;
-			AudioListener.volume = 0;
+			AudioListener.volume = 1;
 		quitpanel.SetActive (false);
 	}
 	public void onlevelcomplete(){

@@ -16,6 +16,7 @@ public class Mainmenu : MonoBehaviour {
 	{
 		quitpanel.SetActive (false);
 		Time.timeScale = 1;
+			AudioListener.volume = 1;
 	}
 	public void onrateus()
 	{

@@ -41,9 +41,9 @@ public class triggerrrrrrtetttstt : MonoBehaviour
     }
     void OnTriggerEnter(Collider col)
     {
-        // timer starts at 5, drops each frame, and is set to 10 on a count, so it counts at most
-        // once every 5 s.
-        if (timer < 5)
+        // timer starts at 5, drops each frame, and is set to 10 on a count, so it counts the player
+        // at most once every 5 s.
+        if (timer < 5 && col.gameObject.tag == "Playertest")
         {
             counter++;
             timer = 10;

@@ -72,7 +72,7 @@ public class GameplayTests : SceneTest
 		Do ("onquit");
 		Assert.Equal ((true, 0f), (On ("quitpanel"), Time.timeScale));
 		Do ("onno");
-		Assert.Equal ((false, 1f, 0f), (On ("quitpanel"), Time.timeScale, AudioListener.volume));
+		Assert.Equal ((false, 1f, 1f), (On ("quitpanel"), Time.timeScale, AudioListener.volume));
 		Do ("onyes");
 		Assert.Contains ("Application.Quit", Log ());
 	}
@@ -82,13 +82,13 @@ public class GameplayTests : SceneTest
 	{
 		var first = Gamemanagermain.Instance;
 		Do ("onlevelfail", "onRestartpausepanel");
-		Assert.Equal ((false, 1f, first), (On ("levelfailpanel"), Time.timeScale, Gamemanagermain.Instance));
+		Assert.Equal ((false, 1f, 1f, first), (On ("levelfailpanel"), Time.timeScale, AudioListener.volume, Gamemanagermain.Instance));
 		Do ("onlevelfail", "onRestart");
 		Assert.Equal ((3, 1f, 1f), (Application.loadedLevel, Time.timeScale, AudioListener.volume));
 		Assert.NotSame (first, Gamemanagermain.Instance);
 		first = Gamemanagermain.Instance;
 		Do ("onlevelfail", "onrestartlvlfail");
-		Assert.Equal ((3, 1f, false), (Application.loadedLevel, Time.timeScale, On ("levelfailpanel")));
+		Assert.Equal ((3, 1f, 1f, false), (Application.loadedLevel, Time.timeScale, AudioListener.volume, On ("levelfailpanel")));
 		Assert.NotSame (first, Gamemanagermain.Instance);
 		Do ("onnextlevel");
 		Assert.Equal (2, Application.loadedLevel);
@@ -98,7 +98,7 @@ public class GameplayTests : SceneTest
 		Game.Load (3);
 		Log ();
 		Do ("onpause", "onmainmenu");
-		Assert.Equal ((1, 1f), (Application.loadedLevel, Time.timeScale));
+		Assert.Equal ((1, 1f, 1f), (Application.loadedLevel, Time.timeScale, AudioListener.volume));
 		Assert.Equal (2, Count (Log (), Interstitial));
 	}
 

@@ -27,7 +27,7 @@ public class MenuTests : SceneTest
 		Assert.Equal ((1f, 1f), (Time.timeScale, AudioListener.volume));
 		Do ("quit", "onno");
 		Assert.False (On ("quitpanel"));
-		Assert.Equal (1f, Time.timeScale);
+		Assert.Equal ((1f, 1f), (Time.timeScale, AudioListener.volume));
 		Do ("onyes");
 		Assert.Contains ("Application.Quit", Log ());
 	}
