@@ -24,9 +24,9 @@ public class triggerrrrrrtetttstt : MonoBehaviour
         timer = 5;
         cubes = GameObject.FindGameObjectsWithTag("cube");
         // Needs at least two children. Child 0 shows before the pass, child 1 after it.
-        grandChild = base.gameObject.transform.GetChild(0).gameObject;
+        grandChild = gameObject.transform.GetChild(0).gameObject;
         grandChild.SetActive(true);
-        grandChild1 = base.gameObject.transform.GetChild(1).gameObject;
+        grandChild1 = gameObject.transform.GetChild(1).gameObject;
         grandChild1.SetActive(false);
     }
 
