@@ -92,10 +92,10 @@ public class Levelsslection : MonoBehaviour {
 			LockedeBtn [18].SetActive (false);
 		}
 	}
-	public void ButtonClick(int btnname)
+	public void ButtonClick(int level)
 	{
 		// LevelSelected is static so the gameplay scene can read it after the load.
-		LevelSelected = btnname;
+		LevelSelected = level;
 		loadinglevelsscren.SetActive (true);
 		Application.LoadLevel(3);
 		if (PlayerPrefs.GetInt ("Removeads", 0) == 0) {
